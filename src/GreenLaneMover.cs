@@ -1,0 +1,95 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+/// <summary>
+/// Moves one green note down and scores its hit or miss, sharing score, combo, life and especial
+/// with the other lanes through PlayerPrefs.
+/// </summary>
+public class GreenLaneMover : MonoBehaviour {
+	public float speed;
+	public GameObject passe;
+	public int modo;
+	public int race_verde;
+	public int score;
+	public float especial;
+	public int life;
+	public int combo;
+	public int idle;
+	public AudioSource acert;
+
+	// Use this for initialization
+	void Start () {
+		speed = gerenciador_dance.veloz;
+	}
+	IEnumerator volt()
+	{
+		yield return new WaitForSeconds(3);
+		idle = 0;
+		PlayerPrefs.SetInt("idle", idle);
+	}
+
+	/// <summary>
+	/// Each miss costs 80 life, e.g. 400 becomes 320.
+	/// </summary>
+	void OnTriggerEnter2D(Collider2D other){
+		if (other.tag == "passou") {
+			Destroy (passe);
+			combo = 0;
+			PlayerPrefs.SetInt("combo", combo);
+			especial = especial+1;
+			PlayerPrefs.SetFloat("especial", especial);
+			life = life-80;
+			PlayerPrefs.SetInt("life", life);
+			idle = 2;
+			PlayerPrefs.SetInt("idle", idle);
+			StartCoroutine(volt());
+		}
+		if (other.tag == "bverde" && race_verde == 2) {
+			Destroy(passe);
+			score = score+2;
+			PlayerPrefs.SetInt("score", score);
+
+			especial = especial-1;
+			PlayerPrefs.SetFloat("especial", especial);
+			combo = combo+1;
+			PlayerPrefs.SetInt("combo", combo);
+			idle = 0;
+			PlayerPrefs.SetInt("idle", idle);
+			acert.GetComponent<AudioSource>().Play();
+		}
+
+	}
+	/// <summary>
+	/// Catches a note already inside the button when race_verde becomes 2 later; unlike entry, it
+	/// leaves idle and the sound alone.
+	/// </summary>
+	void OnTriggerStay2D(Collider2D other){
+		if (other.tag == "bverde" && race_verde == 2) {
+			Destroy(passe);
+			score = score+2;
+        PlayerPrefs.SetInt("score", score);
+
+        especial = especial - 1;
+        PlayerPrefs.SetFloat("especial", especial);
+        combo = combo + 1;
+        PlayerPrefs.SetInt("combo", combo);
+      }
+    }
+
+	/// <summary>
+	/// Reloaded every frame so the next +2 or -80 builds on values other lanes wrote.
+	/// </summary>
+	void Update () {
+		life = PlayerPrefs.GetInt ("life");
+		speed = gerenciador_dance.veloz;
+		especial = PlayerPrefs.GetFloat("especial");
+		score = PlayerPrefs.GetInt("score");
+		combo = PlayerPrefs.GetInt("combo");
+		race_verde = butverde.pode;
+		// At veloz 3 the note falls 6 units a second.
+		passe.transform.position -= Vector3.up*(speed*2)*Time.deltaTime;
+	}
+	
+
+}

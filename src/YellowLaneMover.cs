@@ -1,0 +1,88 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Yellow lane mover; shares score, combo, life and especial with the other lanes through
+/// PlayerPrefs.
+/// </summary>
+public class YellowLaneMover : MonoBehaviour {
+
+	public float speed;
+	public GameObject passe;
+	public int modo;
+	public int race_amarelo;
+	public int score;
+	public int combo;
+	public float especial;
+	public int life;
+	public AudioSource acert;
+	public int idle;
+	// Use this for initialization
+	void Start () {
+		speed = gerenciador_dance.veloz;
+	}
+	IEnumerator volt()
+	{
+		yield return new WaitForSeconds(3);
+		idle = 0;
+		PlayerPrefs.SetInt("idle", idle);
+	}
+	void OnTriggerEnter2D(Collider2D other){
+		if (other.tag == "passou") {
+			Destroy (passe);
+			combo = 0;
+			PlayerPrefs.SetInt("combo", combo);
+			especial = especial+1;
+			PlayerPrefs.SetFloat("especial", especial);
+			// Each miss costs 80 life, e.g. 400 becomes 320.
+			life = life-80;
+			PlayerPrefs.SetInt("life", life);
+			idle = 2;
+			PlayerPrefs.SetInt("idle", idle);
+			StartCoroutine(volt());
+		}
+		if (other.tag == "bamarelo" && race_amarelo == 2) {
+			Destroy(passe);
+			score = score+2;
+			PlayerPrefs.SetInt("score", score);
+			especial = especial-1;
+			PlayerPrefs.SetFloat("especial", especial);
+			combo = combo+1;
+			PlayerPrefs.SetInt("combo", combo);
+			idle = 0;
+			PlayerPrefs.SetInt("idle", idle);
+			acert.GetComponent<AudioSource>().Play();
+		}
+		
+	}
+	/// <summary>
+	/// Covers a note already in the button when race_amarelo turns 2 afterwards; no idle reset or
+	/// sound here.
+	/// </summary>
+	void OnTriggerStay2D(Collider2D other){
+		if (other.tag == "bamarelo" && race_amarelo == 2) {
+			Destroy(passe);
+			score = score+2;
+			PlayerPrefs.SetInt("score", score);
+			especial = especial-1;
+			PlayerPrefs.SetFloat("especial", especial);
+			combo = combo+1;
+			PlayerPrefs.SetInt("combo", combo);
+		}
+	}
+
+	/// <summary>
+	/// Reloaded every frame so this lane's next change builds on what other lanes wrote.
+	/// </summary>
+	void Update () {
+		life = PlayerPrefs.GetInt ("life");
+		speed = gerenciador_dance.veloz;
+		combo = PlayerPrefs.GetInt ("combo");
+		race_amarelo = butamarelo.pode;
+		especial = PlayerPrefs.GetFloat("especial");
+		score = PlayerPrefs.GetInt("score");
+		// At veloz 3 the note falls 6 units a second.
+		passe.transform.position -= Vector3.up*(speed*2)*Time.deltaTime;
+	}
+
+}

@@ -1,0 +1,120 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class butazul : MonoBehaviour {
+
+    public int life;
+    public int teste_azul;
+    public static int pode;
+    public int pode2;
+    public int test;
+    public AudioSource acert;
+    public Animation toq;
+    public GameObject efeito;
+
+    // Use this for initialization
+    void Start () {
+	
+	}
+	
+	void OnTriggerStay2D(Collider2D other){
+
+
+        
+        
+        if (other.tag == "azul")
+        {
+            teste_azul = 2;
+            acert.GetComponent<AudioSource>().Play();
+            toq.GetComponent<Animation>().Play("b1");
+           
+        }else{
+            teste_azul = 0;
+        }
+        
+
+
+    }
+
+
+    void OnTriggerExit2D(Collider2D other){
+
+        if (other.tag == "azul")
+        {
+            teste_azul = 0;
+
+        }
+    }
+
+
+    IEnumerator zerar(){
+        yield return new WaitForSeconds(0.3f);
+        pode = 0;
+    }
+
+    IEnumerator zerar2(){
+        yield return new WaitForSeconds(1);
+        teste_azul = 0;
+    }
+	
+    public void chamar()
+    {
+
+
+
+
+
+        if (teste_azul == 2)
+        {
+            pode = 2;
+            
+            StartCoroutine(zerar());
+            StartCoroutine(zerar2());
+            efeito.SetActive(true);
+            
+
+
+        }
+        else{
+
+
+            life = life - 10;
+            PlayerPrefs.SetInt("life", life);
+            pode = 0;
+        }
+       
+       
+
+
+    }
+
+
+    public void sair()
+    {
+
+        pode = 0;
+    }
+
+    public void perder()
+    {
+        life = life - 10;
+        PlayerPrefs.SetInt("life", life);
+    }
+	
+	// Update is called once per frame
+	void Update () {
+
+        test = teste_azul;
+        pode2 = pode;
+        life = PlayerPrefs.GetInt("life");
+        if(pode2 == 2){
+            
+        }else{
+            efeito.SetActive(false);
+        }
+        
+
+       
+	}
+}
