@@ -31,7 +31,9 @@ public class ger_over : MonoBehaviour {
 
 	void Update () {
 		score = PlayerPrefs.GetInt ("score");
-		highscore = PlayerPrefs.GetInt ("high");
+		music = PlayerPrefs.GetInt ("music");
+		string[] recorde = { "", "high_ama", "high_med", "high_exp" };
+		highscore = PlayerPrefs.GetInt (recorde [PlayerPrefs.GetInt ("dificuldade")] + music);
 		popularidade = PlayerPrefs.GetInt ("life");
 
 		sco.text = score.ToString ();
