@@ -80,10 +80,10 @@ public class GameplayTests : Partida {
 		Assert.Equal (1050, PlayerPrefs.GetInt ("life"));
 	}
 
-	void AcabarOTempo () {
+	void AcabarOTempo (float segundos = 15) {
 		gerenciador_dance gerenciador = Script<gerenciador_dance> ();
 		gerenciador.minutes = 0;
-		gerenciador.seconds = 15;
+		gerenciador.seconds = segundos;
 		jogo.Esperar (2 * Jogo.quadro);
 	}
 
@@ -139,9 +139,7 @@ public class GameplayTests : Partida {
 	[Fact]
 	public void O_tempo_em_0_0_vai_ao_gameover2_e_sair_volta_ao_menu () {
 		Jogar (1, 1);
-		gerenciador_dance gerenciador = Script<gerenciador_dance> ();
-		gerenciador.minutes = 0;
-		gerenciador.seconds = 1;
+		AcabarOTempo (1);
 		EsperarAte (() => jogo.cena == "gameover2", 2);
 
 		Jogar (1, 1);
