@@ -37,9 +37,9 @@ public class GreenLaneMover : MonoBehaviour {
 			Destroy (passe);
 			combo = 0;
 			PlayerPrefs.SetInt("combo", combo);
-			especial = especial+1;
+			especial = PlayerPrefs.GetFloat("especial")+1;
 			PlayerPrefs.SetFloat("especial", especial);
-			life = life-80;
+			life = PlayerPrefs.GetInt("life")-80;
 			PlayerPrefs.SetInt("life", life);
 			idle = 2;
 			PlayerPrefs.SetInt("idle", idle);
@@ -47,12 +47,12 @@ public class GreenLaneMover : MonoBehaviour {
 		}
 		if (other.tag == "bverde" && race_verde == 2) {
 			Destroy(passe);
-			score = score+2;
+			score = PlayerPrefs.GetInt("score")+2;
 			PlayerPrefs.SetInt("score", score);
 
-			especial = especial-1;
+			especial = PlayerPrefs.GetFloat("especial")-1;
 			PlayerPrefs.SetFloat("especial", especial);
-			combo = combo+1;
+			combo = PlayerPrefs.GetInt("combo")+1;
 			PlayerPrefs.SetInt("combo", combo);
 			idle = 0;
 			PlayerPrefs.SetInt("idle", idle);
@@ -67,18 +67,18 @@ public class GreenLaneMover : MonoBehaviour {
 	void OnTriggerStay2D(Collider2D other){
 		if (other.tag == "bverde" && race_verde == 2) {
 			Destroy(passe);
-			score = score+2;
+			score = PlayerPrefs.GetInt("score")+2;
         PlayerPrefs.SetInt("score", score);
 
-        especial = especial - 1;
+        especial = PlayerPrefs.GetFloat("especial") - 1;
         PlayerPrefs.SetFloat("especial", especial);
-        combo = combo + 1;
+        combo = PlayerPrefs.GetInt("combo") + 1;
         PlayerPrefs.SetInt("combo", combo);
       }
     }
 
 	/// <summary>
-	/// Reloaded every frame so the next +2 or -80 builds on values other lanes wrote.
+	/// Copies the shared values every frame; a change reads them anew, as other lanes may write them in the same step.
 	/// </summary>
 	void Update () {
 		life = PlayerPrefs.GetInt ("life");

@@ -35,10 +35,10 @@ public class RedLaneMover : MonoBehaviour {
 			Destroy (passe);
 			combo = 0;
 			PlayerPrefs.SetInt("combo", combo);
-			especial = especial+1;
+			especial = PlayerPrefs.GetFloat("especial")+1;
 			PlayerPrefs.SetFloat("especial", especial);
 			// Each miss costs 80 life, e.g. 400 becomes 320.
-			life = life-80;
+			life = PlayerPrefs.GetInt("life")-80;
 			 PlayerPrefs.SetInt("life", life);
 			idle = 2;
 			PlayerPrefs.SetInt("idle", idle);
@@ -46,11 +46,11 @@ public class RedLaneMover : MonoBehaviour {
 		}
 		if (other.tag == "bvermelho" && race_vermelho == 2) {
 			Destroy(passe);
-			score = score+2;
+			score = PlayerPrefs.GetInt("score")+2;
 			PlayerPrefs.SetInt("score", score);
-			especial = especial-1;
+			especial = PlayerPrefs.GetFloat("especial")-1;
 			PlayerPrefs.SetFloat("especial", especial);
-			combo = combo+1;
+			combo = PlayerPrefs.GetInt("combo")+1;
 			PlayerPrefs.SetInt("combo", combo);
 			idle = 0;
 			PlayerPrefs.SetInt("idle", idle);
@@ -65,17 +65,17 @@ public class RedLaneMover : MonoBehaviour {
 	void OnTriggerStay2D(Collider2D other){
 		if (other.tag == "bvermelho" && race_vermelho == 2) {
 			Destroy(passe);
-			score = score+2;
+			score = PlayerPrefs.GetInt("score")+2;
 			PlayerPrefs.SetInt("score", score);
-			especial = especial-1;
+			especial = PlayerPrefs.GetFloat("especial")-1;
 			PlayerPrefs.SetFloat("especial", especial);
-			combo = combo+1;
+			combo = PlayerPrefs.GetInt("combo")+1;
 			PlayerPrefs.SetInt("combo", combo);
 		}
 	}
 
 	/// <summary>
-	/// Reloaded every frame so this lane's next change builds on what other lanes wrote.
+	/// Copies the shared values every frame; a change reads them anew, as other lanes may write them in the same step.
 	/// </summary>
 	void Update () {
 		life = PlayerPrefs.GetInt("life");

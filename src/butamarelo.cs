@@ -25,9 +25,12 @@ public class butamarelo : MonoBehaviour {
         
         if (other.tag == "amarelo")
         {
-            teste_amarelo = 2;
-            acert.GetComponent<AudioSource>().Play();
-            toq.GetComponent<Animation>().Play("b1");
+            if (teste_amarelo != 2)
+            {
+                teste_amarelo = 2;
+                acert.GetComponent<AudioSource>().Play();
+                toq.GetComponent<Animation>().Play("b1");
+            }
            
         }else{
             teste_amarelo = 0;

@@ -25,9 +25,12 @@ public class butazul : MonoBehaviour {
         
         if (other.tag == "azul")
         {
-            teste_azul = 2;
-            acert.GetComponent<AudioSource>().Play();
-            toq.GetComponent<Animation>().Play("b1");
+            if (teste_azul != 2)
+            {
+                teste_azul = 2;
+                acert.GetComponent<AudioSource>().Play();
+                toq.GetComponent<Animation>().Play("b1");
+            }
            
         }else{
             teste_azul = 0;

@@ -25,9 +25,12 @@ public class butverde : MonoBehaviour {
         
         if (other.tag == "verde")
         {
-            teste_verde = 2;
-            acert.GetComponent<AudioSource>().Play();
-            toq.GetComponent<Animation>().Play("b1");
+            if (teste_verde != 2)
+            {
+                teste_verde = 2;
+                acert.GetComponent<AudioSource>().Play();
+                toq.GetComponent<Animation>().Play("b1");
+            }
            
         }else{
             teste_verde = 0;

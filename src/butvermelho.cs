@@ -24,9 +24,12 @@ public class butvermelho : MonoBehaviour {
 
         if (other.tag == "vermelho")
         {
-            teste_vermelho = 2;
-            acert.GetComponent<AudioSource>().Play();
-            toq.GetComponent<Animation>().Play("b1");
+            if (teste_vermelho != 2)
+            {
+                teste_vermelho = 2;
+                acert.GetComponent<AudioSource>().Play();
+                toq.GetComponent<Animation>().Play("b1");
+            }
         }
         else{
             teste_vermelho = 0;

@@ -50,6 +50,37 @@ public class GameplayTests : Partida {
 		Assert.Equal ("2", Texto ("scoreTx").text);
 	}
 
+	GameObject NovaNota (string cor, float altura) {
+		GameObject nota = (GameObject)typeof (gerenciador_dance).GetField (cor).GetValue (Script<gerenciador_dance> ());
+		return (GameObject)Object.Instantiate (nota, new Vector3 (nota.transform.position.x, altura, 0), nota.transform.rotation);
+	}
+
+	int Sons () {
+		return Engine.lines.FindAll (linha => linha == "sound acert").Count;
+	}
+
+	[Fact]
+	public void Notas_de_varias_pistas_no_mesmo_passo_contam_todas_e_cada_botao_soa_uma_vez () {
+		Jogar (1, 1);
+		int sons = Sons ();
+		foreach (string cor in new[] { "verde", "vermelho", "azul", "amarelo" })
+			NovaNota (cor, Cenas.alturaBotoes);
+		jogo.Esperar (5 * Jogo.quadro);
+		Assert.Equal (sons + 4, Sons ());
+		foreach (string botao in new[] { "butverde", "butvermelho", "butazul", "butamarelo" })
+			jogo.Clicar (botao, "chamar");
+		jogo.Esperar (2 * Jogo.quadro);
+		Assert.Equal (8, PlayerPrefs.GetInt ("score"));
+		Assert.Equal (4, PlayerPrefs.GetInt ("combo"));
+
+		int vida = PlayerPrefs.GetInt ("life");
+		// Just above the line at y -100: they reach it together in the second step.
+		NovaNota ("azul", -30);
+		NovaNota ("verde", -30);
+		jogo.Esperar (3 * Jogo.quadro);
+		Assert.Equal (vida - 160, PlayerPrefs.GetInt ("life"));
+	}
+
 	[Fact]
 	public void Uma_nota_perdida_custa_80_e_zera_o_combo_e_um_toque_em_vao_custa_10 () {
 		Jogar (1, 1);
