@@ -64,7 +64,7 @@ public class butamarelo : MonoBehaviour {
     
     public void perder()
     {
-        life = life - 10;
+        life = PlayerPrefs.GetInt("life") - 10;
         PlayerPrefs.SetInt("life", life);
     }
     public void chamar()
@@ -88,7 +88,7 @@ public class butamarelo : MonoBehaviour {
             pode = 0;
 
 
-            life = life - 10;
+            life = PlayerPrefs.GetInt("life") - 10;
             PlayerPrefs.SetInt("life", life);
         }
     }

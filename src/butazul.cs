@@ -82,7 +82,7 @@ public class butazul : MonoBehaviour {
         else{
 
 
-            life = life - 10;
+            life = PlayerPrefs.GetInt("life") - 10;
             PlayerPrefs.SetInt("life", life);
             pode = 0;
         }
@@ -101,7 +101,7 @@ public class butazul : MonoBehaviour {
 
     public void perder()
     {
-        life = life - 10;
+        life = PlayerPrefs.GetInt("life") - 10;
         PlayerPrefs.SetInt("life", life);
     }
 	

@@ -70,7 +70,7 @@ public class butlaranja : MonoBehaviour {
     }
     public void perder()
     {
-        life = life - 10;
+        life = PlayerPrefs.GetInt("life") - 10;
         PlayerPrefs.SetInt("life", life);
     }
 	// Update is called once per frame

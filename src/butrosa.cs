@@ -45,7 +45,7 @@ public class butrosa : MonoBehaviour {
 	
     public void perder()
     {
-        life = life - 10;
+        life = PlayerPrefs.GetInt("life") - 10;
         PlayerPrefs.SetInt("life", life);  
     }
     IEnumerator zerar(){

@@ -61,7 +61,7 @@ public class butverde : MonoBehaviour {
     }
 	public void perder()
     {
-        life = life - 10;
+        life = PlayerPrefs.GetInt("life") - 10;
         PlayerPrefs.SetInt("life", life);
     }
     public void chamar()
@@ -84,7 +84,7 @@ public class butverde : MonoBehaviour {
             pode = 0;
 
 
-            life = life - 10;
+            life = PlayerPrefs.GetInt("life") - 10;
             PlayerPrefs.SetInt("life", life);
         }
     }

@@ -62,7 +62,7 @@ public class butvermelho : MonoBehaviour {
         else{
 
 
-            life = life - 10;
+            life = PlayerPrefs.GetInt("life") - 10;
             PlayerPrefs.SetInt("life", life);
             pode = 0;
         }
@@ -87,7 +87,7 @@ public class butvermelho : MonoBehaviour {
     }
     public void perder()
     {
-        life = life - 10;
+        life = PlayerPrefs.GetInt("life") - 10;
         PlayerPrefs.SetInt("life", life);
     }
 	// Update is called once per frame

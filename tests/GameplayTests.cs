@@ -109,6 +109,8 @@ public class GameplayTests : Partida {
 		Assert.False (Ativo ("magic"));
 		Assert.Equal (100, PlayerPrefs.GetInt ("score"));
 		Assert.Equal (1050, PlayerPrefs.GetInt ("life"));
+		jogo.Clicar ("butvermelho", "chamar");
+		Assert.Equal (1040, PlayerPrefs.GetInt ("life"));
 	}
 
 	void AcabarOTempo (float segundos = 15) {
