@@ -374,7 +374,7 @@ public class gerenciador_dance : MonoBehaviour {
 		
 		if(acelerator<20 && passagem_de_passes>=20){
 			passagem_de_passes=0;
-			passes = Random.Range(1,22);
+			passes = Random.Range(1,23);
 		}//passagem de passes 20
 		
 		
@@ -383,7 +383,7 @@ public class gerenciador_dance : MonoBehaviour {
 		
 			if(passagem_de_passes>=27){
 				passagem_de_passes=0;
-				passes = Random.Range(1,22);
+				passes = Random.Range(1,23);
 			}//passagem_de_passes
 			
 			
@@ -537,7 +537,7 @@ public class gerenciador_dance : MonoBehaviour {
 			StartCoroutine(desligar());
 			
 			
-			audio1in = Random.Range(1,7);
+			audio1in = Random.Range(1,9);
 
 			if(audio1in == 1){
 				
@@ -586,10 +586,10 @@ public class gerenciador_dance : MonoBehaviour {
 			
 			if(passagem_de_passes>=32){
 				passagem_de_passes=0;
-				passes = Random.Range(1,22);
+				passes = Random.Range(1,23);
 			}//passagem_de_passes
 			
-			audio1in = Random.Range(1,7);
+			audio1in = Random.Range(1,9);
 			
 			if(music==1){
 				if(dificuldade==1){
@@ -785,10 +785,10 @@ public class gerenciador_dance : MonoBehaviour {
 			
 			if(passagem_de_passes>=38){
 				passagem_de_passes=0;
-				passes = Random.Range(1,22);
+				passes = Random.Range(1,23);
 			}//passagem_de_passes
 			
-			audio1in = Random.Range(1,7);
+			audio1in = Random.Range(1,9);
 			
 			if(music==1){
 				if(dificuldade==1){
@@ -994,7 +994,7 @@ public class gerenciador_dance : MonoBehaviour {
 			speed_passe = Random.Range(0.4f, 0.9f);
 		}//aceleracaoo de passe 0
 		
-		cores = Random.Range(0,12);
+		cores = Random.Range(0,13);
 		
 		if(cores==1){
 			GameObject go = Instantiate(verde,ref_verd.transform.position,ref_verd.transform.rotation) as GameObject;
