@@ -50,9 +50,9 @@ public class GameplayTests : Partida {
 		Assert.Equal ("2", Texto ("scoreTx").text);
 	}
 
-	GameObject NovaNota (string cor, float altura) {
+	void NovaNota (string cor, float altura) {
 		GameObject nota = (GameObject)typeof (gerenciador_dance).GetField (cor).GetValue (Script<gerenciador_dance> ());
-		return (GameObject)Object.Instantiate (nota, new Vector3 (nota.transform.position.x, altura, 0), nota.transform.rotation);
+		Object.Instantiate (nota, new Vector3 (nota.transform.position.x, altura, 0), nota.transform.rotation);
 	}
 
 	int Sons () {
