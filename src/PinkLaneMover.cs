@@ -3,14 +3,14 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Pink lane mover; race_amarelo here holds butrosa.pode, copied in Update.
+/// Pink lane mover; race_rosa holds butrosa.pode, copied in Update.
 /// </summary>
 public class PinkLaneMover : MonoBehaviour {
 
 	public float speed;
 	public GameObject passe;
 	public int modo;
-	public int race_amarelo;
+	public int race_rosa;
 	public int score;
 	public int combo;
 	public float especial;
@@ -42,7 +42,7 @@ public class PinkLaneMover : MonoBehaviour {
 			PlayerPrefs.SetInt("idle", idle);
 			StartCoroutine(volt());
 		}
-		if (other.tag == "brosa" && race_amarelo == 2) {
+		if (other.tag == "brosa" && race_rosa == 2) {
 			Destroy(passe);
 			score = PlayerPrefs.GetInt("score")+2;
 			PlayerPrefs.SetInt("score", score);
@@ -57,11 +57,11 @@ public class PinkLaneMover : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Covers a note already in the button when race_amarelo turns 2 afterwards; no idle reset or
+	/// Covers a note already in the button when race_rosa turns 2 afterwards; no idle reset or
 	/// sound.
 	/// </summary>
 	void OnTriggerStay2D(Collider2D other){
-		if (other.tag == "brosa" && race_amarelo == 2) {
+		if (other.tag == "brosa" && race_rosa == 2) {
 			Destroy(passe);
 			score = PlayerPrefs.GetInt("score")+2;
 			PlayerPrefs.SetInt("score", score);
@@ -79,7 +79,7 @@ public class PinkLaneMover : MonoBehaviour {
 		life = PlayerPrefs.GetInt ("life");
 		speed = gerenciador_dance.veloz;
 		combo = PlayerPrefs.GetInt ("combo");
-		race_amarelo = butrosa.pode;
+		race_rosa = butrosa.pode;
 		especial = PlayerPrefs.GetFloat("especial");
 		score = PlayerPrefs.GetInt("score");
 		// Falls at speed, half the rate of the lanes that use speed*2.

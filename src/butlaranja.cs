@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class butlaranja : MonoBehaviour {
 
-    public int teste_vermelho;
+    public int teste_laranja;
     public static int pode;
     public int pode2;
     public int test;
@@ -30,7 +30,7 @@ public class butlaranja : MonoBehaviour {
 
         if (other.tag == "laranja")
         {
-            teste_vermelho = 2;
+            teste_laranja = 2;
             acert.GetComponent<AudioSource>().Play();
             toq.GetComponent<Animation>().Play("b1");
         }
@@ -45,7 +45,7 @@ public class butlaranja : MonoBehaviour {
 
         if (other.tag == "laranja")
         {
-            teste_vermelho = 0;
+            teste_laranja = 0;
 
         }
     }
@@ -54,7 +54,7 @@ public class butlaranja : MonoBehaviour {
     {
 
 
-        if (teste_vermelho == 2)
+        if (teste_laranja == 2)
         {
             pode = 2;
             StartCoroutine(zerar());
@@ -76,7 +76,7 @@ public class butlaranja : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        test = teste_vermelho;
+        test = teste_laranja;
         pode2 = pode;
         block = PlayerPrefs.GetInt("btn");
         life = PlayerPrefs.GetInt("life");

@@ -5,7 +5,7 @@ using UnityEngine;
 public class butrosa : MonoBehaviour {
 
     public int life;
-    public int teste_vermelho;
+    public int teste_rosa;
     public static int pode;
     public int pode2;
     public int test;
@@ -28,7 +28,7 @@ public class butrosa : MonoBehaviour {
 
         if (other.tag == "rosa")
         {
-            teste_vermelho = 2;
+            teste_rosa = 2;
             acert.GetComponent<AudioSource>().Play();
             toq.GetComponent<Animation>().Play("b1");
         }
@@ -38,7 +38,7 @@ public class butrosa : MonoBehaviour {
 
         if (other.tag == "rosa")
         {
-            teste_vermelho = 0;
+            teste_rosa = 0;
 
         }
     }
@@ -56,7 +56,7 @@ public class butrosa : MonoBehaviour {
     {
 
 
-        if (teste_vermelho == 2)
+        if (teste_rosa == 2)
         {
             pode = 2;
             StartCoroutine(zerar());
@@ -73,7 +73,7 @@ public class butrosa : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        test = teste_vermelho;
+        test = teste_rosa;
         pode2 = pode;
         life = PlayerPrefs.GetInt("life");
 
