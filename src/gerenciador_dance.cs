@@ -1136,7 +1136,7 @@ public class gerenciador_dance : MonoBehaviour {
 		}//se o bri4
 		
 		
-		lifeok.value = (float)life;
+		lifeok.value = life;
 		lifeok.maxValue = 1000;
 		
 		especial=PlayerPrefs.GetFloat("especial");
